@@ -344,6 +344,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 				{
 					if (sWXmlEditor.OpenElement("Locate"))
 					{
+						base.StartPosition = FormStartPosition.Manual;
 						base.Left = sWXmlEditor.ReadElementInt("Left");
 						base.Top = sWXmlEditor.ReadElementInt("Top");
 						base.Width = sWXmlEditor.ReadElementInt("Width");

@@ -228,8 +228,8 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 					txtJavac.Select();
 					MessageBox.Show("Javacに設定されたパスは存在しません。", ProductName,
 						MessageBoxButtons.OK, MessageBoxIcon.Warning);
-					// btnOK has DialogResult.OK, so the form would close on click. Resetting the
-					// result to None keeps the dialog open after a bad path is reported.
+					// The dialog closes with OK only once every check has passed; the result stays
+					// None, so the dialog stays open after a bad path is reported.
 					DialogResult = DialogResult.None;
 					return;
 				}
@@ -378,6 +378,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 				// Save runs in finally, so it is attempted even when a write above throws.
 				XmlOption.Save();
 			}
+			DialogResult = DialogResult.OK;
 		}
 
 
@@ -971,7 +972,6 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			// 
 			// btnOK
 			// 
-			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnOK.Location = new System.Drawing.Point(233, 243);
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(91, 23);

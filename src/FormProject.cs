@@ -1236,7 +1236,6 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
             // 
             // btnOK
             // 
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Location = new System.Drawing.Point(226, 438);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(91, 23);
@@ -1703,9 +1702,9 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
         }
 
         /// <summary>
-        /// Runs before the dialog closes with OK. The button's DialogResult is OK, so each failed
-        /// check sets DialogResult back to None. That keeps the form open so the user can correct
-        /// the field. Checks run in order and only the first failure is reported.
+        /// The dialog closes with OK only after the project is saved. Each failed check leaves
+        /// DialogResult at None, which keeps the form open so the user can correct the field.
+        /// Checks run in order and only the first failure is reported.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
@@ -1718,8 +1717,6 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
                 txtName.SelectAll();
                 txtName.Select();
                 System.Windows.Forms.MessageBox.Show("アプリ名を入力してください。", this.ProductName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
-                // Without this reset, the form would close with OK after the warning and nothing
-                // would be saved.
                 this.DialogResult = System.Windows.Forms.DialogResult.None;
                 return;
             }
@@ -2033,6 +2030,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
                 // プロジェクト ファイルの書き込み
                 projectGroup.Save();
             }
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
     }

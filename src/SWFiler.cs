@@ -27,10 +27,10 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
         }
         /// <summary>
         /// Empties the tree under deleteFolder, files first and then folders, and also removes
-        /// deleteFolder when deleteMe is true. Returns the path of the first item that could not be
+        /// deleteFolder when bDeleteAccept is true. Returns the path of the first item that could not be
         /// removed, or an empty string; a failure stops the run and leaves later items in place.
         /// </summary>
-        public static string FileDelete(string deleteFolder, bool deleteMe) {
+        public static string FileDelete(string deleteFolder, bool bDeleteAccept) {
             // 下位のファイルを削除
             string[] deletelistfile = Directory.GetFiles(deleteFolder, "*.*", SearchOption.AllDirectories);
             for (int i = 0; i < deletelistfile.Length; i++) {
@@ -55,7 +55,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
                 }
             }
             // 自分を削除
-            if (deleteMe) {
+            if (bDeleteAccept) {
                 try {
                     Directory.Delete(deleteFolder);
                 }
