@@ -1270,6 +1270,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			StructProject.eJSCL = EnumJSCL.JSCL122;
 			StructProject.bJavacEnabled = false;
 			StructProject.sJavac = "";
+			StructProject.sJavacArgument = "";
 			StructProject.bPreverifyEnabled = false;
 			StructProject.sPreverify = "";
 			StructProject.bJarEnabled = false;
@@ -1332,12 +1333,13 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 				{
 					StructProject.bJavacEnabled = sWXmlEditor.ReadElementBool("JavacCheck");
 					StructProject.sJavac = sWXmlEditor.ReadElementString("Javac");
+					StructProject.sJavacArgument = sWXmlEditor.ReadElementString("JavacArgument");
 					StructProject.bPreverifyEnabled = sWXmlEditor.ReadElementBool("PreverifyCheck");
 					StructProject.sPreverify = sWXmlEditor.ReadElementString("Preverify");
 					StructProject.bJarEnabled = sWXmlEditor.ReadElementBool("JarCheck");
 					StructProject.sJar = sWXmlEditor.ReadElementString("Jar");
-					StructProject.b7ZipEnabled = sWXmlEditor.ReadElementBool("7ZipCheck");
-					StructProject.s7Zip = sWXmlEditor.ReadElementString("7Zip");
+					StructProject.b7ZipEnabled = sWXmlEditor.ReadElementBool("SevenZipCheck");
+					StructProject.s7Zip = sWXmlEditor.ReadElementString("SevenZip");
 					sWXmlEditor.CloseElement();
 				}
 				if (sWXmlEditor.OpenElement("Library"))

@@ -1991,8 +1991,8 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 
                 // Library
                 projectGroup.OpenElement("Library", true);
-                projectGroup.WriteElementValue("StubclassCheck", rdbStubClassOriginal.Checked);
-                projectGroup.WriteElementValue("Stubclass", txtStubClass.Text);
+                projectGroup.WriteElementValue("StubClassCheck", rdbStubClassOriginal.Checked);
+                projectGroup.WriteElementValue("StubClass", txtStubClass.Text);
                 // 構造体
                 StructProject.bStubClassEnabled = rdbStubClassOriginal.Checked;
                 StructProject.sStubClass = txtStubClass.Text;
