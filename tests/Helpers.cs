@@ -24,7 +24,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(sFolder, "config"));
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             SWFiler.FileDelete(sFolder, bDeleteAccept: true);
         }
