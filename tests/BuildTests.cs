@@ -114,6 +114,16 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter.Tests
         }
 
         [Fact]
+        public void EmulatorAndBuildRefuseToStartWithoutTheirInputs()
+        {
+            Call(formMain, "tsmiEmulator_Click", null, null);
+            Assert.StartsWith("プロジェクトがビルドされていません。", Field<TextBox>(formMain, "txtLog").Text);
+            StructOption.sPreverify = Path.Combine(sFolder, "missing");
+            Assert.EndsWith("Preverifyの指定が不正です。\r\nオプション設定、及び、プロジェクト設定を確認してください。\r\nビルドを中止しました。", Build(0, 1));
+            Assert.False(Directory.Exists(Path.Combine(sProject, "bin")));
+        }
+
+        [Fact]
         public void EmulatorStartsOnTheBuiltJadAndKillEndsIt()
         {
             Assert.EndsWith(sSuccess, Build(0, 1));

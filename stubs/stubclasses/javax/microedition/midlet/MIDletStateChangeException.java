@@ -1,3 +1,4 @@
+// Stand-in for the J2ME SDK's stub class library: the API that a sample MIDlet and ProGuard need.
 package javax.microedition.midlet;
 
 public class MIDletStateChangeException extends Exception {
