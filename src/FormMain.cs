@@ -1131,7 +1131,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 
 		private void tsmiEmulator_Click(object sender, EventArgs e)
 		{
-			if (!File.Exists(Path.Combine(StructProject.sProjectPath, "bin\\" + StructProject.sClassName + ".jad")))
+			if (!File.Exists(Path.Combine(StructProject.sProjectPath, "bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jad")))
 			{
 				txtLog.Text = "プロジェクトがビルドされていません。\r\nエミュレーターの起動を中止しました。";
 				txtLog.SelectionStart = txtLog.Text.Length;
@@ -1220,7 +1220,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			processStartInfo.UseShellExecute = false;
 			processStartInfo.RedirectStandardError = false;
 			processStartInfo.RedirectStandardOutput = false;
-			string text3 = Path.Combine(StructProject.sProjectPath, "bin\\" + StructProject.sClassName + ".jad");
+			string text3 = Path.Combine(StructProject.sProjectPath, "bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jad");
 			StringBuilder stringBuilder = new StringBuilder(text3);
 			GetShortPathName(text3, stringBuilder, (uint)text3.Length);
 			text2 = text2.Replace("%JADM%", stringBuilder.ToString());
@@ -1235,6 +1235,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			{
 				process.Kill();
 			}
+			process.Dispose();
 		}
 
 		private void bgwEmulator_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

@@ -1405,7 +1405,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
         {
             // ファイル参照ダイアログ
             ofdOpen.Title = "アイコン ファイルを選択";
-            if (System.IO.File.Exists(txtIcon.Text))
+            if (System.IO.File.Exists(System.IO.Path.Combine(StructProject.sProjectPath, @"res\" + txtIcon.Text)))
             {
                 // The dialog starts at the current icon inside res, or at a *.png pattern in res
                 // if there is none.
@@ -1934,8 +1934,8 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
                 StructProject.sIconFileName = txtIcon.Text;
                 StructProject.bRecordStoreEnabled = chbRecordStore.Checked;
                 // The record store text is parsed again here for the struct, even when the size
-                // option is off.
-                StructProject.iRecordStore = int.Parse(txtRecordStore.Text);
+                // option is off; text that is no number then gives 0, as the project file reads back.
+                int.TryParse(txtRecordStore.Text, out StructProject.iRecordStore);
                 StructProject.bPermissionHttp = chbHttp.Checked;
                 StructProject.bPermissionHttps = chbHttps.Checked;
                 StructProject.bPermissionRead = chbRead.Checked;

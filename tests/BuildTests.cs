@@ -123,9 +123,12 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter.Tests
             Assert.False(Directory.Exists(Path.Combine(sProject, "bin")));
         }
 
-        [Fact]
-        public void EmulatorStartsOnTheBuiltJadAndKillEndsIt()
+        [Theory]
+        [InlineData("Hello")]
+        [InlineData("Hello.java")]
+        public void EmulatorStartsOnTheBuiltJadAndKillEndsIt(string sClass)
         {
+            StructProject.sClassName = sClass;
             Assert.EndsWith(sSuccess, Build(0, 1));
             BackgroundWorker worker = Field<BackgroundWorker>(formMain, "bgwEmulator");
             Call(formMain, "tsmiEmulator_Click", null, null);

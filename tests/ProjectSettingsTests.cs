@@ -6,18 +6,24 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter.Tests
 {
     public class ProjectSettingsTests : Helpers
     {
-        [Fact]
-        public void EverySettingSavedByTheDialogComesBackWhenTheProjectIsOpened()
+        private readonly string sProject;
+        private readonly FormMain formMain = new FormMain();
+
+        public ProjectSettingsTests()
         {
-            string sProject = Path.Combine(sFolder, "Sample.scs");
+            sProject = Path.Combine(sFolder, "Sample.scs");
             SWXmlEditor xml = new SWXmlEditor(sProject);
             xml.OpenElement("Project", true);
             xml.WriteElementValue("Name", "Sample");
             xml.Save();
             Directory.CreateDirectory(Path.Combine(sFolder, "res"));
             File.WriteAllText(Path.Combine(sFolder, "res", "icon.png"), "");
-            FormMain formMain = new FormMain();
             Assert.True((bool)Call(formMain, "ProjectOpen", sProject));
+        }
+
+        [Fact]
+        public void EverySettingSavedByTheDialogComesBackWhenTheProjectIsOpened()
+        {
 
             string[,] texts = {
                 { "txtName", "sName", "Sample" }, { "txtVersion", "sVersion", "1.0.2" },
@@ -67,7 +73,34 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter.Tests
                 Assert.True((bool)typeof(StructProject).GetField(checks[i, 1]).GetValue(null), checks[i, 1]);
             Assert.Equal(1024, StructProject.iRecordStore);
             Assert.Equal(EnumJSCL.MEXA, StructProject.eJSCL);
+        }
+
+        [Fact]
+        public void AnEmptiedRecordStoreSizeThatIsSwitchedOffStillSavesTheWholeProject()
+        {
+            FormProject formProject = new FormProject();
+            formProject.Show();
+            Field<TextBox>(formProject, "txtName").Text = "Sample";
+            Field<TextBox>(formProject, "txtVersion").Text = "1.0.2";
+            Field<TextBox>(formProject, "txtVendor").Text = "OblaDex";
+            CheckBox chbRecordStore = Field<CheckBox>(formProject, "chbRecordStore");
+            chbRecordStore.Checked = true;
+            Field<TextBox>(formProject, "txtRecordStore").Text = "";
+            chbRecordStore.Checked = false;
+            Field<RadioButton>(formProject, "rdbMEXA").Checked = true;
+            Call(formProject, "btnOK_Click", null, null);
+            Assert.Equal(DialogResult.OK, formProject.DialogResult);
+            formProject.Dispose();
+
+            Assert.True((bool)Call(formMain, "ProjectOpen", sProject));
+            Assert.Equal(0, StructProject.iRecordStore);
+            Assert.Equal(EnumJSCL.MEXA, StructProject.eJSCL);
+        }
+
+        public override void Dispose()
+        {
             formMain.Dispose();
+            base.Dispose();
         }
     }
 }
