@@ -24,7 +24,6 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter.Tests
         [Fact]
         public void EverySettingSavedByTheDialogComesBackWhenTheProjectIsOpened()
         {
-
             string[,] texts = {
                 { "txtName", "sName", "Sample" }, { "txtVersion", "sVersion", "1.0.2" },
                 { "txtVendor", "sVendor", "OblaDex" }, { "txtIcon", "sIconFileName", "icon.png" },
@@ -88,7 +87,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter.Tests
             Field<TextBox>(formProject, "txtRecordStore").Text = "";
             chbRecordStore.Checked = false;
             Field<RadioButton>(formProject, "rdbMEXA").Checked = true;
-            Call(formProject, "btnOK_Click", null, null);
+            Assert.Null(WithMessageBox(() => Call(formProject, "btnOK_Click", null, null)));
             Assert.Equal(DialogResult.OK, formProject.DialogResult);
             formProject.Dispose();
 
