@@ -484,86 +484,86 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 				txtLog.SelectionStart = txtLog.Text.Length;
 				txtLog.ScrollToCaret();
 				System.Windows.Forms.Application.DoEvents();
-				string text = StructOption.sJavac;
-				string text2 = StructOption.sJavacArgument;
+				string sJavac = StructOption.sJavac;
+				string sJavacArgument = StructOption.sJavacArgument;
 				if (StructProject.bJavacEnabled)
 				{
-					text = StructProject.sJavac;
-					text2 = StructProject.sJavacArgument;
+					sJavac = StructProject.sJavac;
+					sJavacArgument = StructProject.sJavacArgument;
 				}
-				if (!File.Exists(text))
+				if (!File.Exists(sJavac))
 				{
 					txtLog.Text += "Javacの指定が不正です。\r\nオプション設定、及び、プロジェクト設定を確認してください。\r\nビルドを中止しました。";
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
 					return;
 				}
-				string text3 = StructOption.sJar;
+				string sJar = StructOption.sJar;
 				if (StructProject.bJarEnabled)
 				{
-					text3 = StructProject.sJar;
+					sJar = StructProject.sJar;
 				}
-				if (!File.Exists(text3))
+				if (!File.Exists(sJar))
 				{
 					txtLog.Text += "Jarの指定が不正です。\r\nオプション設定、及び、プロジェクト設定を確認してください。\r\nビルドを中止しました。";
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
 					return;
 				}
-				string text4 = StructOption.s7Zip;
+				string s7Zip = StructOption.s7Zip;
 				if (StructProject.b7ZipEnabled)
 				{
-					text4 = StructProject.s7Zip;
+					s7Zip = StructProject.s7Zip;
 				}
-				if (tscbPackage.SelectedIndex == 1 && !File.Exists(text4))
+				if (tscbPackage.SelectedIndex == 1 && !File.Exists(s7Zip))
 				{
 					txtLog.Text += "7-Zipの指定が不正です。\r\nオプション設定、及び、プロジェクト設定を確認してください。\r\nビルドを中止しました。";
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
 					return;
 				}
-				string text5 = StructOption.sPreverify;
+				string sPreverify = StructOption.sPreverify;
 				if (StructProject.bPreverifyEnabled)
 				{
-					text5 = StructProject.sPreverify;
+					sPreverify = StructProject.sPreverify;
 				}
-				if (!File.Exists(text5))
+				if (!File.Exists(sPreverify))
 				{
 					txtLog.Text += "Preverifyの指定が不正です。\r\nオプション設定、及び、プロジェクト設定を確認してください。\r\nビルドを中止しました。";
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
 					return;
 				}
-				string text6 = StructOption.sStubClass;
+				string sStubClass = StructOption.sStubClass;
 				if (StructProject.bStubClassEnabled)
 				{
-					text6 = StructProject.sStubClass;
+					sStubClass = StructProject.sStubClass;
 				}
-				if (!File.Exists(text6))
+				if (!File.Exists(sStubClass))
 				{
 					txtLog.Text += "StubClassの指定が不正です。\r\nオプション設定、及び、プロジェクト設定を確認してください。\r\nビルドを中止しました。";
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
 					return;
 				}
-				string text7 = StructOption.sJava;
+				string sJava = StructOption.sJava;
 				if (StructProject.bJavaEnabled)
 				{
-					text7 = StructProject.sJava;
+					sJava = StructProject.sJava;
 				}
-				if (tscbObfuscate.SelectedIndex == 0 && !File.Exists(text7))
+				if (tscbObfuscate.SelectedIndex == 0 && !File.Exists(sJava))
 				{
 					txtLog.Text += "Javaの指定が不正です。\r\nオプション設定、及び、プロジェクト設定を確認してください。\r\nビルドを中止しました。";
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
 					return;
 				}
-				string text8 = StructOption.sProGuard;
+				string sProGuard = StructOption.sProGuard;
 				if (StructProject.bProGuardEnabled)
 				{
-					text8 = StructProject.sProGuard;
+					sProGuard = StructProject.sProGuard;
 				}
-				if (tscbObfuscate.SelectedIndex == 0 && !File.Exists(text8))
+				if (tscbObfuscate.SelectedIndex == 0 && !File.Exists(sProGuard))
 				{
 					txtLog.Text += "ProGuardの指定が不正です。\r\nオプション設定、及び、プロジェクト設定を確認してください。\r\nビルドを中止しました。";
 					txtLog.SelectionStart = txtLog.Text.Length;
@@ -588,7 +588,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 						return;
 					}
 				}
-				string text9;
+				string sError;
 				if (!Directory.Exists(Path.Combine(StructProject.sProjectPath, "classes")))
 				{
 					try
@@ -605,10 +605,10 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 				}
 				else
 				{
-					text9 = SWFiler.FileDelete(Path.Combine(StructProject.sProjectPath, "classes"));
-					if (text9.Length > 0)
+					sError = SWFiler.FileDelete(Path.Combine(StructProject.sProjectPath, "classes"));
+					if (sError.Length > 0)
 					{
-						txtLog.Text = txtLog.Text + "\r\n" + text9 + " を削除することができませんでした。\r\nビルドを中止しました。\r\n";
+						txtLog.Text += "\r\n" + sError + " を削除することができませんでした。\r\nビルドを中止しました。\r\n";
 						txtLog.SelectionStart = txtLog.Text.Length;
 						txtLog.ScrollToCaret();
 						return;
@@ -630,10 +630,10 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 				}
 				else
 				{
-					text9 = SWFiler.FileDelete(Path.Combine(StructProject.sProjectPath, "output"));
-					if (text9.Length > 0)
+					sError = SWFiler.FileDelete(Path.Combine(StructProject.sProjectPath, "output"));
+					if (sError.Length > 0)
 					{
-						txtLog.Text = txtLog.Text + "\r\n" + text9 + " を削除することができませんでした。\r\nビルドを中止しました。\r\n";
+						txtLog.Text += "\r\n" + sError + " を削除することができませんでした。\r\nビルドを中止しました。\r\n";
 						txtLog.SelectionStart = txtLog.Text.Length;
 						txtLog.ScrollToCaret();
 						return;
@@ -652,38 +652,38 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 					txtLog.ScrollToCaret();
 					return;
 				}
-				string text10 = "";
+				string sPermissions = "";
 				if (StructProject.bPermissionHttp)
 				{
-					text10 += "javax.microedition.io.Connector.http,";
+					sPermissions += "javax.microedition.io.Connector.http,";
 				}
 				if (StructProject.bPermissionHttps)
 				{
-					text10 += "javax.microedition.io.Connector.https,";
+					sPermissions += "javax.microedition.io.Connector.https,";
 				}
 				if (StructProject.bPermissionRead)
 				{
-					text10 += "com.j_phone.io.Connector.StorageConnection.read,";
+					sPermissions += "com.j_phone.io.Connector.StorageConnection.read,";
 				}
 				if (StructProject.bPermissionWrite)
 				{
-					text10 += "com.j_phone.io.Connector.StorageConnection.write,";
+					sPermissions += "com.j_phone.io.Connector.StorageConnection.write,";
 				}
 				if (StructProject.bPermissionSecurity)
 				{
-					text10 += "com.j_phone.io.Connector.StorageConnection.readSecurity,";
+					sPermissions += "com.j_phone.io.Connector.StorageConnection.readSecurity,";
 				}
 				if (StructProject.bPermissionCamera)
 				{
-					text10 += "com.j_phone.io.Connector.CameraConnection.capture,";
+					sPermissions += "com.j_phone.io.Connector.CameraConnection.capture,";
 				}
 				if (StructProject.bPermissionBarcode)
 				{
-					text10 += "com.j_phone.io.Connector.BarcodeConnection.capture,";
+					sPermissions += "com.j_phone.io.Connector.BarcodeConnection.capture,";
 				}
-				if (text10.Length > 0)
+				if (sPermissions.Length > 0)
 				{
-					text10 = text10.Substring(0, text10.Length - 1);
+					sPermissions = sPermissions.Substring(0, sPermissions.Length - 1);
 				}
 				txtLog.Text += "[マニフェスト ファイルを作成中...]\r\n";
 				txtLog.SelectionStart = txtLog.Text.Length;
@@ -705,9 +705,9 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 						streamWriter.WriteLine("MIDlet-Name: " + StructProject.sName);
 						streamWriter.WriteLine("MIDlet-Vendor: " + StructProject.sVendor);
 						streamWriter.WriteLine("MIDlet-Version: " + StructProject.sVersion);
-						if (text10.Length > 0)
+						if (sPermissions.Length > 0)
 						{
-							streamWriter.WriteLine("MIDlet-Permissions: " + text10);
+							streamWriter.WriteLine("MIDlet-Permissions: " + sPermissions);
 						}
 						streamWriter.WriteLine("MicroEdition-Configuration: CLDC-1.1");
 						streamWriter.WriteLine("MicroEdition-Profile: MIDP-2.0");
@@ -730,23 +730,23 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 				processStartInfo.UseShellExecute = false;
 				processStartInfo.RedirectStandardError = true;
 				processStartInfo.RedirectStandardOutput = false;
-				StringBuilder stringBuilder = new StringBuilder(text6.Length + 1);
-				GetShortPathName(text6, stringBuilder, (uint)text6.Length + 1);
-				if (text2 != "")
+				StringBuilder sbStubClass = new StringBuilder(sStubClass.Length + 1);
+				GetShortPathName(sStubClass, sbStubClass, (uint)sStubClass.Length + 1);
+				if (sJavacArgument != "")
 				{
-					processStartInfo.Arguments = processStartInfo.Arguments + "/c \"" + text + "\" " + text2 + " -bootclasspath " + stringBuilder.ToString() + " -d classes -g:none src\\*.java";
+					processStartInfo.Arguments += "/c \"" + sJavac + "\" " + sJavacArgument + " -bootclasspath " + sbStubClass.ToString() + " -d classes -g:none src\\*.java";
 				}
 				else
 				{
-					processStartInfo.Arguments = processStartInfo.Arguments + "/c \"" + text + "\" -bootclasspath " + stringBuilder.ToString() + " -d classes -g:none src\\*.java";
+					processStartInfo.Arguments += "/c \"" + sJavac + "\" -bootclasspath " + sbStubClass.ToString() + " -d classes -g:none src\\*.java";
 				}
 				Process process = Process.Start(processStartInfo);
-				text9 = process.StandardError.ReadToEnd();
-				txtLog.Text += text9;
+				sError = process.StandardError.ReadToEnd();
+				txtLog.Text += sError;
 				process.WaitForExit();
 				txtLog.SelectionStart = txtLog.Text.Length;
 				txtLog.ScrollToCaret();
-				if (text9.Length > 0)
+				if (sError.Length > 0)
 				{
 					txtLog.Text += "\r\nコンパイル時にエラーが発生しました。\r\nビルドを中止しました。\r\n";
 					txtLog.SelectionStart = txtLog.Text.Length;
@@ -757,16 +757,16 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 				txtLog.SelectionStart = txtLog.Text.Length;
 				txtLog.ScrollToCaret();
 				System.Windows.Forms.Application.DoEvents();
-				StringBuilder stringBuilder2 = new StringBuilder(text5.Length + 1);
-				GetShortPathName(text5, stringBuilder2, (uint)text5.Length + 1);
-				processStartInfo.Arguments = "/c " + stringBuilder2.ToString() + " -classpath .;\"" + text6 + "\" classes";
+				StringBuilder sbPreverify = new StringBuilder(sPreverify.Length + 1);
+				GetShortPathName(sPreverify, sbPreverify, (uint)sPreverify.Length + 1);
+				processStartInfo.Arguments = "/c " + sbPreverify.ToString() + " -classpath .;\"" + sStubClass + "\" classes";
 				process = Process.Start(processStartInfo);
-				text9 = process.StandardError.ReadToEnd();
-				txtLog.Text += text9;
+				sError = process.StandardError.ReadToEnd();
+				txtLog.Text += sError;
 				process.WaitForExit();
 				txtLog.SelectionStart = txtLog.Text.Length;
 				txtLog.ScrollToCaret();
-				if (text9.Length > 0)
+				if (sError.Length > 0)
 				{
 					txtLog.Text += "\r\n検証中にエラーが発生しました。\r\nビルドを中止しました。\r\n";
 					txtLog.SelectionStart = txtLog.Text.Length;
@@ -777,42 +777,42 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 				txtLog.SelectionStart = txtLog.Text.Length;
 				txtLog.ScrollToCaret();
 				System.Windows.Forms.Application.DoEvents();
-				processStartInfo.Arguments = "/c \"" + text3 + "\" cmf bin\\MANIFEST.MF bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar";
+				processStartInfo.Arguments = "/c \"" + sJar + "\" cmf bin\\MANIFEST.MF bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar";
 				process = Process.Start(processStartInfo);
-				text9 = process.StandardError.ReadToEnd();
-				txtLog.Text += text9;
+				sError = process.StandardError.ReadToEnd();
+				txtLog.Text += sError;
 				process.WaitForExit();
 				txtLog.SelectionStart = txtLog.Text.Length;
 				txtLog.ScrollToCaret();
-				if (text9.Length > 0)
+				if (sError.Length > 0)
 				{
 					txtLog.Text += "\r\nパッケージ作成中にエラーが発生しました。\r\nビルドを中止しました。\r\n";
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
 					return;
 				}
-				processStartInfo.Arguments = "/c \"" + text3 + "\" uf bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar -C output .";
+				processStartInfo.Arguments = "/c \"" + sJar + "\" uf bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar -C output .";
 				process = Process.Start(processStartInfo);
-				text9 = process.StandardError.ReadToEnd();
-				txtLog.Text += text9;
+				sError = process.StandardError.ReadToEnd();
+				txtLog.Text += sError;
 				process.WaitForExit();
 				txtLog.SelectionStart = txtLog.Text.Length;
 				txtLog.ScrollToCaret();
-				if (text9.Length > 0)
+				if (sError.Length > 0)
 				{
 					txtLog.Text += "\r\nパッケージ作成中にエラーが発生しました。\r\nビルドを中止しました。\r\n";
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
 					return;
 				}
-				processStartInfo.Arguments = "/c \"" + text3 + "\" uf bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar -C res .";
+				processStartInfo.Arguments = "/c \"" + sJar + "\" uf bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar -C res .";
 				process = Process.Start(processStartInfo);
-				text9 = process.StandardError.ReadToEnd();
-				txtLog.Text += text9;
+				sError = process.StandardError.ReadToEnd();
+				txtLog.Text += sError;
 				process.WaitForExit();
 				txtLog.SelectionStart = txtLog.Text.Length;
 				txtLog.ScrollToCaret();
-				if (text9.Length > 0)
+				if (sError.Length > 0)
 				{
 					txtLog.Text += "\r\nパッケージ作成中にエラーが発生しました。\r\nビルドを中止しました。\r\n";
 					txtLog.SelectionStart = txtLog.Text.Length;
@@ -821,231 +821,224 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 				}
 				if (tscbObfuscate.SelectedIndex == 0)
 				{
-					long length = new FileInfo(Path.Combine(StructProject.sProjectPath, "bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar")).Length;
+					long lJarSize = new FileInfo(Path.Combine(StructProject.sProjectPath, "bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar")).Length;
 					txtLog.Text += "[オブファスケータ実行中...]\r\n";
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
 					System.Windows.Forms.Application.DoEvents();
-					text9 = SWFiler.FileDelete(Path.Combine(StructProject.sProjectPath, "output"));
-					if (text9.Length > 0)
+					sError = SWFiler.FileDelete(Path.Combine(StructProject.sProjectPath, "output"));
+					if (sError.Length > 0)
 					{
-						txtLog.Text = txtLog.Text + "\r\n" + text9 + " を削除することができませんでした。\r\nビルドを中止しました。\r\n";
+						txtLog.Text += "\r\n" + sError + " を削除することができませんでした。\r\nビルドを中止しました。\r\n";
 						txtLog.SelectionStart = txtLog.Text.Length;
 						txtLog.ScrollToCaret();
 						return;
 					}
-					StringBuilder stringBuilder3 = new StringBuilder(text7.Length + 1);
-					GetShortPathName(text7, stringBuilder3, (uint)text7.Length + 1);
-					StringBuilder stringBuilder4 = new StringBuilder(text8.Length + 1);
-					GetShortPathName(text8, stringBuilder4, (uint)text8.Length + 1);
-					processStartInfo.Arguments = "/c " + stringBuilder3.ToString() + " -jar " + stringBuilder4.ToString() + " -dontskipnonpubliclibraryclasses -dontskipnonpubliclibraryclassmembers -injars bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar -outjars output\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + "_pro.jar -libraryjars " + stringBuilder.ToString() + " -keep class " + Path.GetFileNameWithoutExtension(StructProject.sClassName);
+					StringBuilder sbJava = new StringBuilder(sJava.Length + 1);
+					GetShortPathName(sJava, sbJava, (uint)sJava.Length + 1);
+					StringBuilder sbProGuard = new StringBuilder(sProGuard.Length + 1);
+					GetShortPathName(sProGuard, sbProGuard, (uint)sProGuard.Length + 1);
+					processStartInfo.Arguments = "/c " + sbJava.ToString() + " -jar " + sbProGuard.ToString() + " -dontskipnonpubliclibraryclasses -dontskipnonpubliclibraryclassmembers -injars bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar -outjars output\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + "_pro.jar -libraryjars " + sbStubClass.ToString() + " -keep class " + Path.GetFileNameWithoutExtension(StructProject.sClassName);
 					process = Process.Start(processStartInfo);
-					text9 = process.StandardError.ReadToEnd();
-					txtLog.Text += text9;
+					sError = process.StandardError.ReadToEnd();
+					txtLog.Text += sError;
 					process.WaitForExit();
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
-					if (text9.Length > 0)
+					if (sError.Length > 0)
 					{
 						txtLog.Text += "\r\nオブファスケータ実行中にエラーが発生しました。\r\nビルドを中止しました。\r\n";
 						txtLog.SelectionStart = txtLog.Text.Length;
 						txtLog.ScrollToCaret();
 						return;
 					}
-					processStartInfo.Arguments = "/c \"" + text3 + "\" xf " + Path.GetFileNameWithoutExtension(StructProject.sClassName) + "_pro.jar";
+					processStartInfo.Arguments = "/c \"" + sJar + "\" xf " + Path.GetFileNameWithoutExtension(StructProject.sClassName) + "_pro.jar";
 					processStartInfo.WorkingDirectory = Path.Combine(StructProject.sProjectPath, "output");
 					process = Process.Start(processStartInfo);
-					text9 = process.StandardError.ReadToEnd();
-					txtLog.Text += text9;
+					sError = process.StandardError.ReadToEnd();
+					txtLog.Text += sError;
 					process.WaitForExit();
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
-					if (text9.Length > 0)
+					if (sError.Length > 0)
 					{
 						txtLog.Text += "\r\nパッケージ解凍中にエラーが発生しました。\r\nビルドを中止しました。\r\n";
 						txtLog.SelectionStart = txtLog.Text.Length;
 						txtLog.ScrollToCaret();
 						return;
 					}
-					text9 = SWFiler.FileDelete(Path.Combine(StructProject.sProjectPath, "classes"));
-					if (text9.Length > 0)
+					sError = SWFiler.FileDelete(Path.Combine(StructProject.sProjectPath, "classes"));
+					if (sError.Length > 0)
 					{
-						txtLog.Text = txtLog.Text + "\r\n" + text9 + " を削除することができませんでした。\r\nビルドを中止しました。\r\n";
+						txtLog.Text += "\r\n" + sError + " を削除することができませんでした。\r\nビルドを中止しました。\r\n";
 						txtLog.SelectionStart = txtLog.Text.Length;
 						txtLog.ScrollToCaret();
 						return;
 					}
-					text9 = SWFiler.FileCopy(Path.Combine(StructProject.sProjectPath, "output"), "*.class", Path.Combine(StructProject.sProjectPath, "classes"));
-					if (text9.Length > 0)
+					sError = SWFiler.FileCopy(Path.Combine(StructProject.sProjectPath, "output"), "*.class", Path.Combine(StructProject.sProjectPath, "classes"));
+					if (sError.Length > 0)
 					{
-						TextBox textBox = txtLog;
-						textBox.Text = textBox.Text + "\r\n" + text9 + " を " + Path.Combine(StructProject.sProjectPath, "classes") + " へコピーすることができませんでした。\r\nビルドを中止しました。\r\n";
+						txtLog.Text += "\r\n" + sError + " を " + Path.Combine(StructProject.sProjectPath, "classes") + " へコピーすることができませんでした。\r\nビルドを中止しました。\r\n";
 						txtLog.SelectionStart = txtLog.Text.Length;
 						txtLog.ScrollToCaret();
 						return;
 					}
-					text9 = SWFiler.FileDelete(Path.Combine(StructProject.sProjectPath, "output"));
-					if (text9.Length > 0)
+					sError = SWFiler.FileDelete(Path.Combine(StructProject.sProjectPath, "output"));
+					if (sError.Length > 0)
 					{
-						txtLog.Text = txtLog.Text + "\r\n" + text9 + " を削除することができませんでした。\r\nビルドを中止しました。\r\n";
+						txtLog.Text += "\r\n" + sError + " を削除することができませんでした。\r\nビルドを中止しました。\r\n";
 						txtLog.SelectionStart = txtLog.Text.Length;
 						txtLog.ScrollToCaret();
 						return;
 					}
-					processStartInfo.Arguments = "/c " + stringBuilder2.ToString() + " -classpath .;\"" + text6 + "\" classes";
+					processStartInfo.Arguments = "/c " + sbPreverify.ToString() + " -classpath .;\"" + sStubClass + "\" classes";
 					processStartInfo.WorkingDirectory = StructProject.sProjectPath;
 					process = Process.Start(processStartInfo);
-					text9 = process.StandardError.ReadToEnd();
-					txtLog.Text += text9;
+					sError = process.StandardError.ReadToEnd();
+					txtLog.Text += sError;
 					process.WaitForExit();
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
-					if (text9.Length > 0)
+					if (sError.Length > 0)
 					{
 						txtLog.Text += "\r\n再検証中にエラーが発生しました。\r\nビルドを中止しました。\r\n";
 						txtLog.SelectionStart = txtLog.Text.Length;
 						txtLog.ScrollToCaret();
 						return;
 					}
-					processStartInfo.Arguments = "/c \"" + text3 + "\" cmf bin\\MANIFEST.MF bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar";
+					processStartInfo.Arguments = "/c \"" + sJar + "\" cmf bin\\MANIFEST.MF bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar";
 					process = Process.Start(processStartInfo);
-					text9 = process.StandardError.ReadToEnd();
-					txtLog.Text += text9;
+					sError = process.StandardError.ReadToEnd();
+					txtLog.Text += sError;
 					process.WaitForExit();
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
-					if (text9.Length > 0)
+					if (sError.Length > 0)
 					{
 						txtLog.Text += "\r\nパッケージ再作成中にエラーが発生しました。\r\nビルドを中止しました。\r\n";
 						txtLog.SelectionStart = txtLog.Text.Length;
 						txtLog.ScrollToCaret();
 						return;
 					}
-					processStartInfo.Arguments = "/c \"" + text3 + "\" uf bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar -C output .";
+					processStartInfo.Arguments = "/c \"" + sJar + "\" uf bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar -C output .";
 					process = Process.Start(processStartInfo);
-					text9 = process.StandardError.ReadToEnd();
-					txtLog.Text += text9;
+					sError = process.StandardError.ReadToEnd();
+					txtLog.Text += sError;
 					process.WaitForExit();
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
-					if (text9.Length > 0)
+					if (sError.Length > 0)
 					{
 						txtLog.Text += "\r\nパッケージ再作成中にエラーが発生しました。\r\nビルドを中止しました。\r\n";
 						txtLog.SelectionStart = txtLog.Text.Length;
 						txtLog.ScrollToCaret();
 						return;
 					}
-					processStartInfo.Arguments = "/c \"" + text3 + "\" uf bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar -C res .";
+					processStartInfo.Arguments = "/c \"" + sJar + "\" uf bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar -C res .";
 					process = Process.Start(processStartInfo);
-					text9 = process.StandardError.ReadToEnd();
-					txtLog.Text += text9;
+					sError = process.StandardError.ReadToEnd();
+					txtLog.Text += sError;
 					process.WaitForExit();
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
-					if (text9.Length > 0)
+					if (sError.Length > 0)
 					{
 						txtLog.Text += "\r\nパッケージ再作成中にエラーが発生しました。\r\nビルドを中止しました。\r\n";
 						txtLog.SelectionStart = txtLog.Text.Length;
 						txtLog.ScrollToCaret();
 						return;
 					}
-					TextBox textBox2 = txtLog;
-					textBox2.Text = textBox2.Text + "  オブファスケータにより " + (length - new FileInfo(Path.Combine(StructProject.sProjectPath, "bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar")).Length) + " Byte 小さくなりました。\r\n";
+					txtLog.Text += "  オブファスケータにより " + (lJarSize - new FileInfo(Path.Combine(StructProject.sProjectPath, "bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar")).Length) + " Byte 小さくなりました。\r\n";
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
 					System.Windows.Forms.Application.DoEvents();
 				}
 				if (tscbPackage.SelectedIndex == 1)
 				{
-					long length2 = new FileInfo(Path.Combine(StructProject.sProjectPath, "bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar")).Length;
+					long lJarSize = new FileInfo(Path.Combine(StructProject.sProjectPath, "bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar")).Length;
 					txtLog.Text += "[パッケージ圧縮中(7-Zip)...]\r\n";
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
 					System.Windows.Forms.Application.DoEvents();
-					string text11 = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+					string sTempFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 					try
 					{
-						Directory.CreateDirectory(text11);
+						Directory.CreateDirectory(sTempFolder);
 					}
 					catch
 					{
-						txtLog.Text = txtLog.Text + "\r\n一時フォルダ " + text11 + " を作成することができませんでした。\r\nビルドを中止しました。\r\n";
+						txtLog.Text += "\r\n一時フォルダ " + sTempFolder + " を作成することができませんでした。\r\nビルドを中止しました。\r\n";
 						txtLog.SelectionStart = txtLog.Text.Length;
 						txtLog.ScrollToCaret();
 						return;
 					}
-					string text12 = Path.Combine(StructProject.sProjectPath, Path.Combine("bin", Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar"));
+					string sJarFile = Path.Combine(StructProject.sProjectPath, Path.Combine("bin", Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar"));
 					try
 					{
-						File.Move(text12, Path.Combine(text11, Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar"));
+						File.Move(sJarFile, Path.Combine(sTempFolder, Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar"));
 					}
 					catch
 					{
-						TextBox textBox3 = txtLog;
-						textBox3.Text = textBox3.Text + "\r\n" + text12 + " を " + Path.Combine(text11, Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar") + " へ移動することができませんでした。\r\nビルドを中止しました。\r\n";
+						txtLog.Text += "\r\n" + sJarFile + " を " + Path.Combine(sTempFolder, Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar") + " へ移動することができませんでした。\r\nビルドを中止しました。\r\n";
 						txtLog.SelectionStart = txtLog.Text.Length;
 						txtLog.ScrollToCaret();
-						SWFiler.FileDelete(text11, bDeleteAccept: true);
+						SWFiler.FileDelete(sTempFolder, bDeleteAccept: true);
 						return;
 					}
-					processStartInfo.Arguments = "/c \"" + text3 + "\" xf " + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar";
-					processStartInfo.WorkingDirectory = text11;
+					processStartInfo.Arguments = "/c \"" + sJar + "\" xf " + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar";
+					processStartInfo.WorkingDirectory = sTempFolder;
 					process = Process.Start(processStartInfo);
-					text9 = process.StandardError.ReadToEnd();
-					txtLog.Text += text9;
+					sError = process.StandardError.ReadToEnd();
+					txtLog.Text += sError;
 					process.WaitForExit();
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
-					if (text9.Length > 0)
+					if (sError.Length > 0)
 					{
-						TextBox textBox4 = txtLog;
-						textBox4.Text = textBox4.Text + "\r\n" + Path.Combine(text11, Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar") + " を解凍することができませんでした。\r\nビルドを中止しました。\r\n";
+						txtLog.Text += "\r\n" + Path.Combine(sTempFolder, Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar") + " を解凍することができませんでした。\r\nビルドを中止しました。\r\n";
 						txtLog.SelectionStart = txtLog.Text.Length;
 						txtLog.ScrollToCaret();
-						SWFiler.FileDelete(text11, bDeleteAccept: true);
+						SWFiler.FileDelete(sTempFolder, bDeleteAccept: true);
 						return;
 					}
 					try
 					{
-						File.Delete(Path.Combine(text11, Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar"));
+						File.Delete(Path.Combine(sTempFolder, Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar"));
 					}
 					catch
 					{
-						TextBox textBox5 = txtLog;
-						textBox5.Text = textBox5.Text + "\r\n" + Path.Combine(text11, Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar") + " を削除することができませんでした。\r\nビルドを中止しました。\r\n";
+						txtLog.Text += "\r\n" + Path.Combine(sTempFolder, Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar") + " を削除することができませんでした。\r\nビルドを中止しました。\r\n";
 						txtLog.SelectionStart = txtLog.Text.Length;
 						txtLog.ScrollToCaret();
-						SWFiler.FileDelete(text11, bDeleteAccept: true);
+						SWFiler.FileDelete(sTempFolder, bDeleteAccept: true);
 						return;
 					}
-					StringBuilder stringBuilder5 = new StringBuilder(text4.Length + 1);
-					GetShortPathName(text4, stringBuilder5, (uint)text4.Length + 1);
-					processStartInfo.Arguments = "/c " + stringBuilder5.ToString() + " a -tzip -mx \"" + text12 + "\" *";
+					StringBuilder sb7Zip = new StringBuilder(s7Zip.Length + 1);
+					GetShortPathName(s7Zip, sb7Zip, (uint)s7Zip.Length + 1);
+					processStartInfo.Arguments = "/c " + sb7Zip.ToString() + " a -tzip -mx \"" + sJarFile + "\" *";
 					process = Process.Start(processStartInfo);
-					text9 = process.StandardError.ReadToEnd();
-					txtLog.Text += text9;
+					sError = process.StandardError.ReadToEnd();
+					txtLog.Text += sError;
 					process.WaitForExit();
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
-					if (text9.Length > 0)
+					if (sError.Length > 0)
 					{
 						txtLog.Text += "\r\nパッケージ圧縮中にエラーが発生しました。\r\nビルドを中止しました。\r\n";
 						txtLog.SelectionStart = txtLog.Text.Length;
 						txtLog.ScrollToCaret();
-						SWFiler.FileDelete(text11, bDeleteAccept: true);
+						SWFiler.FileDelete(sTempFolder, bDeleteAccept: true);
 						return;
 					}
-					text9 = SWFiler.FileDelete(text11, bDeleteAccept: true);
-					if (text9.Length > 0)
+					sError = SWFiler.FileDelete(sTempFolder, bDeleteAccept: true);
+					if (sError.Length > 0)
 					{
-						TextBox textBox6 = txtLog;
-						textBox6.Text = textBox6.Text + "\r\n" + text9 + " を削除することができませんでした。\r\nビルドを中止しました。\r\n";
+						txtLog.Text += "\r\n" + sError + " を削除することができませんでした。\r\nビルドを中止しました。\r\n";
 						txtLog.SelectionStart = txtLog.Text.Length;
 						txtLog.ScrollToCaret();
 						return;
 					}
-					TextBox textBox7 = txtLog;
-					textBox7.Text = textBox7.Text + "  7-Zipにより " + (length2 - new FileInfo(Path.Combine(StructProject.sProjectPath, "bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar")).Length) + " Byte 小さくなりました。\r\n";
+					txtLog.Text += "  7-Zipにより " + (lJarSize - new FileInfo(Path.Combine(StructProject.sProjectPath, "bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar")).Length) + " Byte 小さくなりました。\r\n";
 					txtLog.SelectionStart = txtLog.Text.Length;
 					txtLog.ScrollToCaret();
 					System.Windows.Forms.Application.DoEvents();
@@ -1056,49 +1049,49 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 				System.Windows.Forms.Application.DoEvents();
 				try
 				{
-					using (StreamWriter streamWriter2 = new StreamWriter(Path.Combine(StructProject.sProjectPath, "bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jad")))
+					using (StreamWriter streamWriter = new StreamWriter(Path.Combine(StructProject.sProjectPath, "bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jad")))
 					{
-						streamWriter2.NewLine = "\n";
+						streamWriter.NewLine = "\n";
 						if (StructProject.bIconEnabled)
 						{
-							streamWriter2.WriteLine("MIDlet-1: " + StructProject.sName + ", " + StructProject.sIconFileName + ", " + Path.GetFileNameWithoutExtension(StructProject.sClassName));
+							streamWriter.WriteLine("MIDlet-1: " + StructProject.sName + ", " + StructProject.sIconFileName + ", " + Path.GetFileNameWithoutExtension(StructProject.sClassName));
 						}
 						else
 						{
-							streamWriter2.WriteLine("MIDlet-1: " + StructProject.sName + ", , " + Path.GetFileNameWithoutExtension(StructProject.sClassName));
+							streamWriter.WriteLine("MIDlet-1: " + StructProject.sName + ", , " + Path.GetFileNameWithoutExtension(StructProject.sClassName));
 						}
-						streamWriter2.WriteLine("MIDlet-Jar-Size: " + new FileInfo(Path.Combine(StructProject.sProjectPath, "bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar")).Length);
-						streamWriter2.WriteLine("MIDlet-Jar-URL: " + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar");
-						streamWriter2.WriteLine("MIDlet-Name: " + StructProject.sName);
-						streamWriter2.WriteLine("MIDlet-Vendor: " + StructProject.sVendor);
-						streamWriter2.WriteLine("MIDlet-Version: " + StructProject.sVersion);
+						streamWriter.WriteLine("MIDlet-Jar-Size: " + new FileInfo(Path.Combine(StructProject.sProjectPath, "bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar")).Length);
+						streamWriter.WriteLine("MIDlet-Jar-URL: " + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar");
+						streamWriter.WriteLine("MIDlet-Name: " + StructProject.sName);
+						streamWriter.WriteLine("MIDlet-Vendor: " + StructProject.sVendor);
+						streamWriter.WriteLine("MIDlet-Version: " + StructProject.sVersion);
 						if (StructProject.bIconEnabled)
 						{
-							streamWriter2.WriteLine("MIDlet-Icon: " + StructProject.sIconFileName);
+							streamWriter.WriteLine("MIDlet-Icon: " + StructProject.sIconFileName);
 						}
 						if (StructProject.bRecordStoreEnabled)
 						{
-							streamWriter2.WriteLine("MIDlet-Data-Size: " + StructProject.iRecordStore);
+							streamWriter.WriteLine("MIDlet-Data-Size: " + StructProject.iRecordStore);
 						}
-						if (text10.Length > 0)
+						if (sPermissions.Length > 0)
 						{
-							streamWriter2.WriteLine("MIDlet-Permissions: " + text10);
+							streamWriter.WriteLine("MIDlet-Permissions: " + sPermissions);
 						}
 						switch (StructProject.eJSCL)
 						{
 						case EnumJSCL.JSCL122:
-							streamWriter2.WriteLine("MIDxlet-API: JSCL-1.2.2");
+							streamWriter.WriteLine("MIDxlet-API: JSCL-1.2.2");
 							break;
 						case EnumJSCL.JSCL132:
-							streamWriter2.WriteLine("MIDxlet-API: JSCL-1.3.2");
+							streamWriter.WriteLine("MIDxlet-API: JSCL-1.3.2");
 							break;
 						case EnumJSCL.MEXA:
-							streamWriter2.WriteLine("MIDxlet-API: JSCL-1.4.2");
+							streamWriter.WriteLine("MIDxlet-API: JSCL-1.4.2");
 							break;
 						}
-						streamWriter2.WriteLine("MIDxlet-ScreenSize: 240,260");
-						streamWriter2.WriteLine("MicroEdition-Configuration: CLDC-1.1");
-						streamWriter2.WriteLine("MicroEdition-Profile: MIDP-2.0");
+						streamWriter.WriteLine("MIDxlet-ScreenSize: 240,260");
+						streamWriter.WriteLine("MicroEdition-Configuration: CLDC-1.1");
+						streamWriter.WriteLine("MicroEdition-Profile: MIDP-2.0");
 					}
 				}
 				catch
@@ -1107,8 +1100,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 					txtLog.SelectionStart = txtLog.Text.Length;
 					return;
 				}
-				TextBox textBox8 = txtLog;
-				textBox8.Text = textBox8.Text + "\r\n作成されたJARファイルの最終サイズは " + new FileInfo(Path.Combine(StructProject.sProjectPath, "bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar")).Length + " Byte です。\r\n\r\n【" + StructProject.sProjectName + "】のビルドが正常に終了しました。";
+				txtLog.Text += "\r\n作成されたJARファイルの最終サイズは " + new FileInfo(Path.Combine(StructProject.sProjectPath, "bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jar")).Length + " Byte です。\r\n\r\n【" + StructProject.sProjectName + "】のビルドが正常に終了しました。";
 				txtLog.SelectionStart = txtLog.Text.Length;
 				txtLog.ScrollToCaret();
 			}
@@ -1138,12 +1130,12 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 				txtLog.ScrollToCaret();
 				return;
 			}
-			string text = StructOption.sEmulator;
+			string sEmulator = StructOption.sEmulator;
 			if (StructProject.bEmulatorEnabled)
 			{
-				text = StructProject.sEmulator;
+				sEmulator = StructProject.sEmulator;
 			}
-			if (!File.Exists(text))
+			if (!File.Exists(sEmulator))
 			{
 				txtLog.Text = "エミュレーターの指定が不正です。\r\nオプション設定、及び、プロジェクト設定を確認してください。\r\nエミュレーターの起動を中止しました。";
 				txtLog.SelectionStart = txtLog.Text.Length;
@@ -1207,25 +1199,25 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 
 		private void bgwEmulator_DoWork(object sender, DoWorkEventArgs e)
 		{
-			string text = StructOption.sEmulator;
-			string text2 = StructOption.sEmulatorArgument;
+			string sEmulator = StructOption.sEmulator;
+			string sEmulatorArgument = StructOption.sEmulatorArgument;
 			if (StructProject.bEmulatorEnabled)
 			{
-				text = StructProject.sEmulator;
-				text2 = StructProject.sEmulatorArgument;
+				sEmulator = StructProject.sEmulator;
+				sEmulatorArgument = StructProject.sEmulatorArgument;
 			}
-			ProcessStartInfo processStartInfo = new ProcessStartInfo(text);
-			processStartInfo.WorkingDirectory = Path.GetDirectoryName(text);
+			ProcessStartInfo processStartInfo = new ProcessStartInfo(sEmulator);
+			processStartInfo.WorkingDirectory = Path.GetDirectoryName(sEmulator);
 			processStartInfo.CreateNoWindow = false;
 			processStartInfo.UseShellExecute = false;
 			processStartInfo.RedirectStandardError = false;
 			processStartInfo.RedirectStandardOutput = false;
-			string text3 = Path.Combine(StructProject.sProjectPath, "bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jad");
-			StringBuilder stringBuilder = new StringBuilder(text3);
-			GetShortPathName(text3, stringBuilder, (uint)text3.Length);
-			text2 = text2.Replace("%JADM%", stringBuilder.ToString());
-			text2 = text2.Replace("%JAD%", text3);
-			processStartInfo.Arguments = text2;
+			string sJadFile = Path.Combine(StructProject.sProjectPath, "bin\\" + Path.GetFileNameWithoutExtension(StructProject.sClassName) + ".jad");
+			StringBuilder sbJadFile = new StringBuilder(sJadFile);
+			GetShortPathName(sJadFile, sbJadFile, (uint)sJadFile.Length);
+			sEmulatorArgument = sEmulatorArgument.Replace("%JADM%", sbJadFile.ToString());
+			sEmulatorArgument = sEmulatorArgument.Replace("%JAD%", sJadFile);
+			processStartInfo.Arguments = sEmulatorArgument;
 			Process process = Process.Start(processStartInfo);
 			while (!bgwEmulator.CancellationPending && !process.HasExited)
 			{
@@ -1388,29 +1380,29 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			tsmiBild.Enabled = StructProject.sProjectFileName.Length > 0;
 			tsbBild.Enabled = tsmiBild.Enabled;
 			tscbPackage.Enabled = StructProject.sProjectFileName.Length > 0;
-			string text = StructOption.sJar;
+			string sJar = StructOption.sJar;
 			if (StructProject.bJarEnabled)
 			{
-				text = StructProject.sJar;
+				sJar = StructProject.sJar;
 			}
-			string text2 = StructOption.s7Zip;
+			string s7Zip = StructOption.s7Zip;
 			if (StructProject.b7ZipEnabled)
 			{
-				text2 = StructProject.s7Zip;
+				s7Zip = StructProject.s7Zip;
 			}
-			if (File.Exists(text) && File.Exists(text2))
+			if (File.Exists(sJar) && File.Exists(s7Zip))
 			{
 				if (tscbPackage.SelectedIndex == -1)
 				{
 					tscbPackage.SelectedIndex = 1;
 				}
 			}
-			else if (File.Exists(text))
+			else if (File.Exists(sJar))
 			{
 				tscbPackage.SelectedIndex = 0;
 				tscbPackage.Enabled = false;
 			}
-			else if (File.Exists(text2))
+			else if (File.Exists(s7Zip))
 			{
 				tscbPackage.SelectedIndex = 1;
 				tscbPackage.Enabled = false;
@@ -1423,17 +1415,17 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			tscbPackageM.Enabled = tscbPackage.Enabled;
 			tscbPackageM.SelectedIndex = tscbPackage.SelectedIndex;
 			tscbObfuscate.Enabled = StructProject.sProjectFileName.Length > 0;
-			string text3 = StructOption.sJava;
+			string sJava = StructOption.sJava;
 			if (StructProject.bJavaEnabled)
 			{
-				text3 = StructProject.sJava;
+				sJava = StructProject.sJava;
 			}
-			string text4 = StructOption.sProGuard;
+			string sProGuard = StructOption.sProGuard;
 			if (StructProject.bProGuardEnabled)
 			{
-				text4 = StructProject.sProGuard;
+				sProGuard = StructProject.sProGuard;
 			}
-			if (File.Exists(text3) && File.Exists(text4))
+			if (File.Exists(sJava) && File.Exists(sProGuard))
 			{
 				if (tscbObfuscate.SelectedIndex == -1)
 				{
@@ -1447,12 +1439,12 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			}
 			tscbObfuscateM.Enabled = tscbObfuscate.Enabled;
 			tscbObfuscateM.SelectedIndex = tscbObfuscate.SelectedIndex;
-			string text5 = StructOption.sEmulator;
+			string sEmulator = StructOption.sEmulator;
 			if (StructProject.bEmulatorEnabled)
 			{
-				text5 = StructProject.sEmulator;
+				sEmulator = StructProject.sEmulator;
 			}
-			tsmiEmulator.Enabled = StructProject.sProjectFileName.Length > 0 && File.Exists(text5);
+			tsmiEmulator.Enabled = StructProject.sProjectFileName.Length > 0 && File.Exists(sEmulator);
 			tsbEmulator.Enabled = tsmiEmulator.Enabled;
 			tsmiEmulatorKill.Enabled = bgwEmulator.IsBusy;
 			tsbEmulatorKill.Enabled = tsmiEmulatorKill.Enabled;
