@@ -32,7 +32,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 
 		private ToolStripMenuItem tsmiOption;
 
-		private ToolStripMenuItem tsmiBild;
+		private ToolStripMenuItem tsmiBuild;
 
 		private OpenFileDialog ofdProjectOpen;
 
@@ -60,7 +60,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 
 		private ToolStripSeparator toolStripSeparator3;
 
-		private ToolStripButton tsbBild;
+		private ToolStripButton tsbBuild;
 
 		private ToolStripButton tsbEmulator;
 
@@ -84,7 +84,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 
 		private ToolStripMenuItem tsmiVersion;
 
-		private bool bBilding;
+		private bool bBuilding;
 
 		[DllImport("kernel32.dll")]
 		private static extern uint GetShortPathName(string lpszLongPath, StringBuilder lpszShortPath, uint cchBuffer);
@@ -108,7 +108,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
 			tsmiEnd = new System.Windows.Forms.ToolStripMenuItem();
 			tsmiProject = new System.Windows.Forms.ToolStripMenuItem();
-			tsmiBild = new System.Windows.Forms.ToolStripMenuItem();
+			tsmiBuild = new System.Windows.Forms.ToolStripMenuItem();
 			toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			tscbPackage = new System.Windows.Forms.ToolStripComboBox();
 			tscbObfuscate = new System.Windows.Forms.ToolStripComboBox();
@@ -128,7 +128,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
 			tscbPackageM = new System.Windows.Forms.ToolStripComboBox();
 			tscbObfuscateM = new System.Windows.Forms.ToolStripComboBox();
-			tsbBild = new System.Windows.Forms.ToolStripButton();
+			tsbBuild = new System.Windows.Forms.ToolStripButton();
 			toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
 			tsbEmulator = new System.Windows.Forms.ToolStripButton();
 			tsbEmulatorKill = new System.Windows.Forms.ToolStripButton();
@@ -168,15 +168,15 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			tsmiEnd.Text = "終了(&X)";
 			tsmiEnd.ToolTipText = "SAppli Compile Supporter を終了します。";
 			tsmiEnd.Click += new System.EventHandler(tsmiEnd_Click);
-			tsmiProject.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[9] { tsmiBild, toolStripSeparator1, tscbPackage, tscbObfuscate, toolStripMenuItem2, tsmiEmulator, tsmiEmulatorKill, toolStripSeparator2, tsmiProjectOption });
+			tsmiProject.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[9] { tsmiBuild, toolStripSeparator1, tscbPackage, tscbObfuscate, toolStripMenuItem2, tsmiEmulator, tsmiEmulatorKill, toolStripSeparator2, tsmiProjectOption });
 			tsmiProject.Name = "tsmiProject";
 			tsmiProject.Size = new System.Drawing.Size(109, 22);
 			tsmiProject.Text = "プロジェクト(&P)";
-			tsmiBild.Image = Resources.Bild;
-			tsmiBild.Name = "tsmiBild";
-			tsmiBild.Size = new System.Drawing.Size(260, 22);
-			tsmiBild.Text = "ビルド(&B)";
-			tsmiBild.Click += new System.EventHandler(tsmiBild_Click);
+			tsmiBuild.Image = Resources.Build;
+			tsmiBuild.Name = "tsmiBuild";
+			tsmiBuild.Size = new System.Drawing.Size(260, 22);
+			tsmiBuild.Text = "ビルド(&B)";
+			tsmiBuild.Click += new System.EventHandler(tsmiBuild_Click);
 			toolStripSeparator1.Name = "toolStripSeparator1";
 			toolStripSeparator1.Size = new System.Drawing.Size(257, 6);
 			tscbPackage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -227,7 +227,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			ofdProjectOpen.Filter = "プロジェクトファイル|*.scs|すべてのファイル|*.*";
 			ofdProjectOpen.ReadOnlyChecked = true;
 			ofdProjectOpen.Title = "プロジェクトを開く";
-			tsMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[11] { tsbNew, tsbOpen, toolStripSeparator3, tscbPackageM, tscbObfuscateM, tsbBild, toolStripSeparator4, tsbEmulator, tsbEmulatorKill, toolStripSeparator5, tsbProjectOption });
+			tsMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[11] { tsbNew, tsbOpen, toolStripSeparator3, tscbPackageM, tscbObfuscateM, tsbBuild, toolStripSeparator4, tsbEmulator, tsbEmulatorKill, toolStripSeparator5, tsbProjectOption });
 			tsMenu.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.HorizontalStackWithOverflow;
 			tsMenu.Location = new System.Drawing.Point(0, 26);
 			tsMenu.Name = "tsMenu";
@@ -262,13 +262,13 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			tscbObfuscateM.Size = new System.Drawing.Size(200, 26);
 			tscbObfuscateM.ToolTipText = "オブファスケータ";
 			tscbObfuscateM.DropDownClosed += new System.EventHandler(tscbObfuscateM_DropDownClosed);
-			tsbBild.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			tsbBild.Image = Resources.Bild;
-			tsbBild.ImageTransparentColor = System.Drawing.Color.Magenta;
-			tsbBild.Name = "tsbBild";
-			tsbBild.Size = new System.Drawing.Size(23, 23);
-			tsbBild.Text = "ビルド";
-			tsbBild.Click += new System.EventHandler(tsmiBild_Click);
+			tsbBuild.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			tsbBuild.Image = Resources.Build;
+			tsbBuild.ImageTransparentColor = System.Drawing.Color.Magenta;
+			tsbBuild.Name = "tsbBuild";
+			tsbBuild.Size = new System.Drawing.Size(23, 23);
+			tsbBuild.Text = "ビルド";
+			tsbBuild.Click += new System.EventHandler(tsmiBuild_Click);
 			toolStripSeparator4.Name = "toolStripSeparator4";
 			toolStripSeparator4.Size = new System.Drawing.Size(6, 26);
 			tsbEmulator.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
@@ -474,9 +474,9 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			MenuStatusUpdate();
 		}
 
-		private void tsmiBild_Click(object sender, EventArgs e)
+		private void tsmiBuild_Click(object sender, EventArgs e)
 		{
-			bBilding = true;
+			bBuilding = true;
 			MenuStatusUpdate();
 			try
 			{
@@ -1106,7 +1106,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			}
 			finally
 			{
-				bBilding = false;
+				bBuilding = false;
 				MenuStatusUpdate();
 			}
 		}
@@ -1367,7 +1367,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 
 		private void MenuStatusUpdate()
 		{
-			if (bBilding)
+			if (bBuilding)
 			{
 				tsmiFile.Enabled = false;
 				tsmiProject.Enabled = false;
@@ -1377,8 +1377,8 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			}
 			tsmiFile.Enabled = true;
 			tsmiProject.Enabled = true;
-			tsmiBild.Enabled = StructProject.sProjectFileName.Length > 0;
-			tsbBild.Enabled = tsmiBild.Enabled;
+			tsmiBuild.Enabled = StructProject.sProjectFileName.Length > 0;
+			tsbBuild.Enabled = tsmiBuild.Enabled;
 			tscbPackage.Enabled = StructProject.sProjectFileName.Length > 0;
 			string sJar = StructOption.sJar;
 			if (StructProject.bJarEnabled)

@@ -69,7 +69,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter.Tests
         {
             Field<ToolStripComboBox>(formMain, "tscbPackage").SelectedIndex = iPackage;
             Field<ToolStripComboBox>(formMain, "tscbObfuscate").SelectedIndex = iObfuscate;
-            Call(formMain, "tsmiBild_Click", null, null);
+            Call(formMain, "tsmiBuild_Click", null, null);
             return Field<TextBox>(formMain, "txtLog").Text;
         }
 

@@ -9,7 +9,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter.Properties
     {
         internal static Bitmap ProjectNew { get { return new Bitmap(16, 16); } }
         internal static Bitmap ProjectOpen { get { return new Bitmap(16, 16); } }
-        internal static Bitmap Bild { get { return new Bitmap(16, 16); } }
+        internal static Bitmap Build { get { return new Bitmap(16, 16); } }
         internal static Bitmap EmulatorRun { get { return new Bitmap(16, 16); } }
         internal static Bitmap EmulatorKill { get { return new Bitmap(16, 16); } }
         internal static Bitmap ProjectOption { get { return new Bitmap(16, 16); } }
