@@ -64,7 +64,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 		private TextBox txtEmulatorArgument;
 		private Label label21;
 		private Label label28;
-		private TextBox txtJavacArgment;
+		private TextBox txtJavacArgument;
 
 		public FormOption()
 		{
@@ -82,7 +82,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 		private void FormOption_Load(object sender, EventArgs e)
 		{
 			txtJavac.Text		= StructOption.sJavac;
-			txtJavacArgment.Text = StructOption.sJavacArgument;
+			txtJavacArgument.Text = StructOption.sJavacArgument;
 			txtPreverify.Text	= StructOption.sPreverify;
 			txtJar.Text			= StructOption.sJar;
 			txt7Zip.Text		= StructOption.s7Zip;
@@ -113,10 +113,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 				txtJavac.Text	= ofdOpen.FileName;
 		}
 
-		/// <summary>
-		/// Wired to btnBrowseJar's Click and edits txtJar, despite its name.
-		/// </summary>
-		private void btnBrowseJava_Click(object sender, EventArgs e)
+		private void btnBrowseJar_Click(object sender, EventArgs e)
 		{
 			ofdOpen.Title		= "Jarファイルを選択";
 			if(File.Exists(txtJar.Text) == true)	ofdOpen.FileName	= txtJar.Text;
@@ -167,10 +164,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 				txtStubClass.Text	= ofdOpen.FileName;
 		}
 
-		/// <summary>
-		/// Wired to btnBrowseJava's Click and edits txtJava.
-		/// </summary>
-		private void btnBrowseJava_Click_1(object sender, EventArgs e)
+		private void btnBrowseJava_Click(object sender, EventArgs e)
 		{
 			ofdOpen.Title		= "Javaファイルを選択";
 			if(File.Exists(txtJava.Text) == true) ofdOpen.FileName	= txtJava.Text;
@@ -343,14 +337,14 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 				XmlOption.OpenElement("Option", true);
 					XmlOption.OpenElement("Compiler", true);
 					XmlOption.WriteElementValue("Javac", txtJavac.Text);
-					XmlOption.WriteElementValue("JavacArgment", txtJavacArgment.Text);
+					XmlOption.WriteElementValue("JavacArgment", txtJavacArgument.Text);
 					XmlOption.WriteElementValue("Preverify", txtPreverify.Text);
 					XmlOption.WriteElementValue("Jar", txtJar.Text);
 					XmlOption.WriteElementValue("SevenZip", txt7Zip.Text);
 					// In-memory options are updated inside the same block as the XML writes. If a
 					// write throws, the values assigned before it are already applied.
 					StructOption.sJavac				= txtJavac.Text;
-					StructOption.sJavacArgument		= txtJavacArgment.Text;
+					StructOption.sJavacArgument		= txtJavacArgument.Text;
 					StructOption.sJar				= txtJar.Text;
 					StructOption.sPreverify			= txtPreverify.Text;
 					StructOption.s7Zip				= txt7Zip.Text;
@@ -403,7 +397,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			this.tacOption = new System.Windows.Forms.TabControl();
 			this.tabCompiler = new System.Windows.Forms.TabPage();
 			this.label28 = new System.Windows.Forms.Label();
-			this.txtJavacArgment = new System.Windows.Forms.TextBox();
+			this.txtJavacArgument = new System.Windows.Forms.TextBox();
 			this.btnBrowse7Zip = new System.Windows.Forms.Button();
 			this.txt7Zip = new System.Windows.Forms.TextBox();
 			this.label18 = new System.Windows.Forms.Label();
@@ -476,7 +470,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			// tabCompiler
 			// 
 			this.tabCompiler.Controls.Add(this.label28);
-			this.tabCompiler.Controls.Add(this.txtJavacArgment);
+			this.tabCompiler.Controls.Add(this.txtJavacArgument);
 			this.tabCompiler.Controls.Add(this.btnBrowse7Zip);
 			this.tabCompiler.Controls.Add(this.txt7Zip);
 			this.tabCompiler.Controls.Add(this.label18);
@@ -509,12 +503,12 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			this.label28.TabIndex = 11;
 			this.label28.Text = "引数";
 			// 
-			// txtJavacArgment
+			// txtJavacArgument
 			// 
-			this.txtJavacArgment.Location = new System.Drawing.Point(60, 55);
-			this.txtJavacArgment.Name = "txtJavacArgment";
-			this.txtJavacArgment.Size = new System.Drawing.Size(260, 19);
-			this.txtJavacArgment.TabIndex = 2;
+			this.txtJavacArgument.Location = new System.Drawing.Point(60, 55);
+			this.txtJavacArgument.Name = "txtJavacArgument";
+			this.txtJavacArgument.Size = new System.Drawing.Size(260, 19);
+			this.txtJavacArgument.TabIndex = 2;
 			// 
 			// btnBrowse7Zip
 			// 
@@ -550,7 +544,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			this.btnBrowseJar.TabIndex = 6;
 			this.btnBrowseJar.Text = "参照...";
 			this.btnBrowseJar.UseVisualStyleBackColor = true;
-			this.btnBrowseJar.Click += new System.EventHandler(this.btnBrowseJava_Click);
+			this.btnBrowseJar.Click += new System.EventHandler(this.btnBrowseJar_Click);
 			// 
 			// txtJar
 			// 
@@ -815,7 +809,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 			this.btnBrowseJava.TabIndex = 1;
 			this.btnBrowseJava.Text = "参照...";
 			this.btnBrowseJava.UseVisualStyleBackColor = true;
-			this.btnBrowseJava.Click += new System.EventHandler(this.btnBrowseJava_Click_1);
+			this.btnBrowseJava.Click += new System.EventHandler(this.btnBrowseJava_Click);
 			// 
 			// txtJava
 			// 
