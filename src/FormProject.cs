@@ -889,7 +889,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
             this.rdbStubClassOriginal.TabIndex = 1;
             this.rdbStubClassOriginal.Text = "別のStubClassを使用する";
             this.rdbStubClassOriginal.UseVisualStyleBackColor = true;
-            this.rdbStubClassOriginal.CheckedChanged += new System.EventHandler(this.rdbStubclassOriginal_CheckedChanged);
+            this.rdbStubClassOriginal.CheckedChanged += new System.EventHandler(this.rdbStubClassOriginal_CheckedChanged);
             // 
             // rdbStubClassDefault
             // 
@@ -1576,7 +1576,7 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
             }
         }
 
-        private void rdbStubclassOriginal_CheckedChanged(object sender, EventArgs e)
+        private void rdbStubClassOriginal_CheckedChanged(object sender, EventArgs e)
         {
             txtStubClass.Enabled = rdbStubClassOriginal.Checked;
             btnBrowseStubClass.Enabled = rdbStubClassOriginal.Checked;
