@@ -1904,28 +1904,28 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
 
 
             // プロジェクト ファイルの読み込み
-            SWXmlEditor projectGroup = new SWXmlEditor(
+            SWXmlEditor XmlProject = new SWXmlEditor(
                 System.IO.Path.Combine(StructProject.sProjectPath, StructProject.sProjectFileName));
             // The file and StructProject are updated group by group, each inside its own
             // Open/CloseElement pair, so writes land under the matching group element.
             try
             {
                 // Base
-                projectGroup.OpenElement("Base", true);
-                projectGroup.WriteElementValue("Name", txtName.Text);
-                projectGroup.WriteElementValue("Version", txtVersion.Text);
-                projectGroup.WriteElementValue("Vendor", txtVendor.Text);
-                projectGroup.WriteElementValue("IconCheck", chbIcon.Checked);
-                projectGroup.WriteElementValue("Icon", txtIcon.Text);
-                projectGroup.WriteElementValue("RecordStoreCheck", chbRecordStore.Checked);
-                projectGroup.WriteElementValue("RecordStore", txtRecordStore.Text);
-                projectGroup.WriteElementValue("PermissionHttp", chbHttp.Checked);
-                projectGroup.WriteElementValue("PermissionHttps", chbHttps.Checked);
-                projectGroup.WriteElementValue("PermissionRead", chbRead.Checked);
-                projectGroup.WriteElementValue("PermissionWrite", chbWrite.Checked);
-                projectGroup.WriteElementValue("PermissionSecurity", chbSecurity.Checked);
-                projectGroup.WriteElementValue("PermissionCamera", chbCamera.Checked);
-                projectGroup.WriteElementValue("PermissionBarcode", chbBarcode.Checked);
+                XmlProject.OpenElement("Base", true);
+                XmlProject.WriteElementValue("Name", txtName.Text);
+                XmlProject.WriteElementValue("Version", txtVersion.Text);
+                XmlProject.WriteElementValue("Vendor", txtVendor.Text);
+                XmlProject.WriteElementValue("IconCheck", chbIcon.Checked);
+                XmlProject.WriteElementValue("Icon", txtIcon.Text);
+                XmlProject.WriteElementValue("RecordStoreCheck", chbRecordStore.Checked);
+                XmlProject.WriteElementValue("RecordStore", txtRecordStore.Text);
+                XmlProject.WriteElementValue("PermissionHttp", chbHttp.Checked);
+                XmlProject.WriteElementValue("PermissionHttps", chbHttps.Checked);
+                XmlProject.WriteElementValue("PermissionRead", chbRead.Checked);
+                XmlProject.WriteElementValue("PermissionWrite", chbWrite.Checked);
+                XmlProject.WriteElementValue("PermissionSecurity", chbSecurity.Checked);
+                XmlProject.WriteElementValue("PermissionCamera", chbCamera.Checked);
+                XmlProject.WriteElementValue("PermissionBarcode", chbBarcode.Checked);
                 // プロファイルの構造体編集
                 StructProject.sName = txtName.Text;
                 StructProject.sVersion = txtVersion.Text;
@@ -1943,40 +1943,40 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
                 StructProject.bPermissionSecurity = chbSecurity.Checked;
                 StructProject.bPermissionCamera = chbCamera.Checked;
                 StructProject.bPermissionBarcode = chbBarcode.Checked;
-                projectGroup.CloseElement();
+                XmlProject.CloseElement();
 
                 // Profile
-                projectGroup.OpenElement("Profile", true);
+                XmlProject.OpenElement("Profile", true);
                 // The three profile radios share one group box, so exactly one is checked. The
                 // saved text matches the radio captions.
                 if (rdbJSCL122.Checked)
                 {
-                    projectGroup.WriteElementValue("Profile", "JSCL 1.2.2");
+                    XmlProject.WriteElementValue("Profile", "JSCL 1.2.2");
                     StructProject.eJSCL = EnumJSCL.JSCL122;
                 }
                 else if (rdbJSCL132.Checked)
                 {
-                    projectGroup.WriteElementValue("Profile", "JSCL 1.3.2");
+                    XmlProject.WriteElementValue("Profile", "JSCL 1.3.2");
                     StructProject.eJSCL = EnumJSCL.JSCL132;
                 }
                 else if (rdbMEXA.Checked)
                 {
-                    projectGroup.WriteElementValue("Profile", "MEXA");
+                    XmlProject.WriteElementValue("Profile", "MEXA");
                     StructProject.eJSCL = EnumJSCL.MEXA;
                 }
-                projectGroup.CloseElement();
+                XmlProject.CloseElement();
 
                 // Compiler
-                projectGroup.OpenElement("Compiler", true);
-                projectGroup.WriteElementValue("JavacCheck", rdbJavacOriginal.Checked);
-                projectGroup.WriteElementValue("Javac", txtJavac.Text);
-                projectGroup.WriteElementValue("JavacArgument", txtJavacArgument.Text);
-                projectGroup.WriteElementValue("PreverifyCheck", rdbPreverifyOriginal.Checked);
-                projectGroup.WriteElementValue("Preverify", txtPreverify.Text);
-                projectGroup.WriteElementValue("JarCheck", rdbJarOriginal.Checked);
-                projectGroup.WriteElementValue("Jar", txtJar.Text);
-                projectGroup.WriteElementValue("SevenZipCheck", rdb7ZipOriginal.Checked);
-                projectGroup.WriteElementValue("SevenZip", txt7Zip.Text);
+                XmlProject.OpenElement("Compiler", true);
+                XmlProject.WriteElementValue("JavacCheck", rdbJavacOriginal.Checked);
+                XmlProject.WriteElementValue("Javac", txtJavac.Text);
+                XmlProject.WriteElementValue("JavacArgument", txtJavacArgument.Text);
+                XmlProject.WriteElementValue("PreverifyCheck", rdbPreverifyOriginal.Checked);
+                XmlProject.WriteElementValue("Preverify", txtPreverify.Text);
+                XmlProject.WriteElementValue("JarCheck", rdbJarOriginal.Checked);
+                XmlProject.WriteElementValue("Jar", txtJar.Text);
+                XmlProject.WriteElementValue("SevenZipCheck", rdb7ZipOriginal.Checked);
+                XmlProject.WriteElementValue("SevenZip", txt7Zip.Text);
                 // 構造体
                 StructProject.bJavacEnabled = rdbJavacOriginal.Checked;
                 StructProject.sJavac = txtJavac.Text;
@@ -1987,48 +1987,48 @@ namespace OblaDex.Tool.SAppli_Compile_Supporter
                 StructProject.sJar = txtJar.Text;
                 StructProject.b7ZipEnabled = rdb7ZipOriginal.Checked;
                 StructProject.s7Zip = txt7Zip.Text;
-                projectGroup.CloseElement();
+                XmlProject.CloseElement();
 
                 // Library
-                projectGroup.OpenElement("Library", true);
-                projectGroup.WriteElementValue("StubClassCheck", rdbStubClassOriginal.Checked);
-                projectGroup.WriteElementValue("StubClass", txtStubClass.Text);
+                XmlProject.OpenElement("Library", true);
+                XmlProject.WriteElementValue("StubClassCheck", rdbStubClassOriginal.Checked);
+                XmlProject.WriteElementValue("StubClass", txtStubClass.Text);
                 // 構造体
                 StructProject.bStubClassEnabled = rdbStubClassOriginal.Checked;
                 StructProject.sStubClass = txtStubClass.Text;
-                projectGroup.CloseElement();
+                XmlProject.CloseElement();
 
                 // Obfuscator
-                projectGroup.OpenElement("Obfuscator", true);
-                projectGroup.WriteElementValue("JavaCheck", rdbJavaOriginal.Checked);
-                projectGroup.WriteElementValue("Java", txtJava.Text);
-                projectGroup.WriteElementValue("ProGuardCheck", rdbProGuardOriginal.Checked);
-                projectGroup.WriteElementValue("ProGuard", txtProGuard.Text);
+                XmlProject.OpenElement("Obfuscator", true);
+                XmlProject.WriteElementValue("JavaCheck", rdbJavaOriginal.Checked);
+                XmlProject.WriteElementValue("Java", txtJava.Text);
+                XmlProject.WriteElementValue("ProGuardCheck", rdbProGuardOriginal.Checked);
+                XmlProject.WriteElementValue("ProGuard", txtProGuard.Text);
                 // 構造体
                 StructProject.bJavaEnabled = rdbJavaOriginal.Checked;
                 StructProject.sJava = txtJava.Text;
                 StructProject.bProGuardEnabled = rdbProGuardOriginal.Checked;
                 StructProject.sProGuard = txtProGuard.Text;
-                projectGroup.CloseElement();
+                XmlProject.CloseElement();
 
                 // Emulator
-                projectGroup.OpenElement("Emulator", true);
-                projectGroup.WriteElementValue("EmulatorCheck", rdbEmulatorOriginal.Checked);
-                projectGroup.WriteElementValue("Emulator", txtEmulator.Text);
-                projectGroup.WriteElementValue("EmulatorArgument", txtEmulatorArgument.Text);
+                XmlProject.OpenElement("Emulator", true);
+                XmlProject.WriteElementValue("EmulatorCheck", rdbEmulatorOriginal.Checked);
+                XmlProject.WriteElementValue("Emulator", txtEmulator.Text);
+                XmlProject.WriteElementValue("EmulatorArgument", txtEmulatorArgument.Text);
                 // 構造体
                 StructProject.bEmulatorEnabled = rdbEmulatorOriginal.Checked;
                 StructProject.sEmulator = txtEmulator.Text;
                 StructProject.sEmulatorArgument = txtEmulatorArgument.Text;
-                projectGroup.CloseElement();
+                XmlProject.CloseElement();
 
                 // クローズ
-                projectGroup.CloseElement();
+                XmlProject.CloseElement();
             }
             finally
             {
                 // プロジェクト ファイルの書き込み
-                projectGroup.Save();
+                XmlProject.Save();
             }
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }
